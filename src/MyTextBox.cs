@@ -36,6 +36,7 @@ namespace TextBoxNumeric
                 // This assignment re-enters the handler, which then rebuilds identical text.
                 MyText = txt;
             }
+            base.OnTextChanged(e);
         }
 
         public bool DiscreteNumeric
@@ -49,6 +50,7 @@ namespace TextBoxNumeric
             // (char)8 is backspace; other non-digits become '\0' and are dropped.
             if (!(e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == (char)8))
                 e.KeyChar = '\0';
+            base.OnKeyPress(e);
         }
     }
 }
