@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace TextBoxNumeric
 {
-    public class MyTextBox : System.Windows.Forms.TextBox
+    public class MyTextBox : TextBox
     {
         private bool discreteNumeric = true;
 
