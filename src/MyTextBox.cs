@@ -47,8 +47,8 @@ namespace TextBoxNumeric
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            // (char)8 is backspace; other non-digits become '\0' and are dropped.
-            if (!(e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == (char)8))
+            // '\b' is backspace; other non-digits become '\0' and are dropped.
+            if (!(e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == '\b'))
                 e.KeyChar = '\0';
             base.OnKeyPress(e);
         }
